@@ -130,7 +130,7 @@ namespace sklep
                 if (this.Image != null) this.Image.Dispose();
                 // FromFile keeps the file locked until the image is disposed, which is why the old
                 // image is disposed before loading the next.
-                this.Image = Image.FromFile(pliki[nr++]);
+                this.Image = Image.FromFile(Path.GetFullPath(pliki[nr++]));
             }
             if (!(nr < pliki.Length))
                 nr = 0;
