@@ -619,6 +619,8 @@ namespace CustomGrid
 
     }
 
+    public delegate void ColumnSaveEventHandler(object sender, ColumnSaveEventArgs e);
+
     public class ColumnSaveEventArgs : EventArgs
     {
         private List<GridColumnDO> _ColumnList;

@@ -40,7 +40,7 @@ namespace CustomGrid
 
             Int32 nrKol = 0;
 
-            DataGridViewColumn kol = dgv.Columns.GetFirstColumn(tylkoWidoczne ? DataGridViewElementStates.Visible : DataGridViewElementStates.None);
+            DataGridViewColumn kol = NastepnaKolumna(dgv, null, tylkoWidoczne);
             // Sized for all columns even when only visible ones are exported, so unused trailing
             // columns stay null and fall outside the target range.
             object[,] values = new object[dgv.Rows.Count, dgv.Columns.Count];
@@ -93,7 +93,7 @@ namespace CustomGrid
                 }
 
                 nrKol++;
-                kol = dgv.Columns.GetNextColumn(kol, tylkoWidoczne ? DataGridViewElementStates.Visible : DataGridViewElementStates.None, DataGridViewElementStates.None);
+                kol = NastepnaKolumna(dgv, kol, tylkoWidoczne);
             }
 
             // nrKol now holds the number of exported columns, so this is the last column letter
@@ -128,7 +128,7 @@ namespace CustomGrid
             // CSV without a BOM.
             using (StreamWriter writer = new StreamWriter(plikCsv, false, Encoding.Default))
             {
-                var kol = dgv.Columns.GetFirstColumn(tylkoWidoczne ? DataGridViewElementStates.Visible : DataGridViewElementStates.None);
+                var kol = NastepnaKolumna(dgv, null, tylkoWidoczne);
                 while (kol != null)
                 {
                     if (kol.HeaderText.Contains(Environment.NewLine))
@@ -136,7 +136,7 @@ namespace CustomGrid
                     else
                         writer.Write("\"" + kol.HeaderText.Trim() + "\";");
 
-                    kol = dgv.Columns.GetNextColumn(kol, tylkoWidoczne ? DataGridViewElementStates.Visible : DataGridViewElementStates.None, DataGridViewElementStates.None);
+                    kol = NastepnaKolumna(dgv, kol, tylkoWidoczne);
                 }
                 // Every header and value ends with ';', so each line carries a trailing separator.
                 writer.WriteLine();
@@ -147,7 +147,7 @@ namespace CustomGrid
 
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        kol = dgv.Columns.GetFirstColumn(tylkoWidoczne ? DataGridViewElementStates.Visible : DataGridViewElementStates.None);
+                        kol = NastepnaKolumna(dgv, null, tylkoWidoczne);
                         while (kol != null)
                         {
                             String value = dt.Rows[i][dgv.Columns[kol.Index].DataPropertyName].ToString();
@@ -156,7 +156,7 @@ namespace CustomGrid
                                 writer.Write("\"" + value.Substring(0, _MAX_LENGHT).Replace("\"", "\"\"") + "\";");
                             else
                                 writer.Write("\"" + dt.Rows[i][dgv.Columns[kol.Index].DataPropertyName].ToString().Replace("\"", "\"\"") + "\";");
-                            kol = dgv.Columns.GetNextColumn(kol, tylkoWidoczne ? DataGridViewElementStates.Visible : DataGridViewElementStates.None, DataGridViewElementStates.None);
+                            kol = NastepnaKolumna(dgv, kol, tylkoWidoczne);
                         }
                         writer.WriteLine();
                     }
@@ -165,7 +165,7 @@ namespace CustomGrid
                 {
                     for (int i = 0; i < dgv.Rows.Count; i++)
                     {
-                        kol = dgv.Columns.GetFirstColumn(tylkoWidoczne ? DataGridViewElementStates.Visible : DataGridViewElementStates.None);
+                        kol = NastepnaKolumna(dgv, null, tylkoWidoczne);
                         while (kol != null)
                         {
                             String value = Convert.ToString(dgv[kol.Index, i].Value);
@@ -175,7 +175,7 @@ namespace CustomGrid
                                 writer.Write("\"" + value.Substring(0, _MAX_LENGHT) + "\";");
                             else
                                 writer.Write("\"" + dgv[kol.Index, i].Value + "\";");
-                            kol = dgv.Columns.GetNextColumn(kol, tylkoWidoczne ? DataGridViewElementStates.Visible : DataGridViewElementStates.None, DataGridViewElementStates.None);
+                            kol = NastepnaKolumna(dgv, kol, tylkoWidoczne);
                         }
                         writer.WriteLine();
                     }
@@ -184,6 +184,20 @@ namespace CustomGrid
 
             Open(plikCsv);
             return true;
+        }
+
+        /// <summary>
+        /// The column after kol (the first when kol is null) in display order, only visible ones
+        /// when tylkoWidoczne: what Columns.GetFirstColumn/GetNextColumn give on .NET, which Mono
+        /// leaves unimplemented (they return null there).
+        /// </summary>
+        private static DataGridViewColumn NastepnaKolumna(DataGridView dgv, DataGridViewColumn kol, bool tylkoWidoczne)
+        {
+            DataGridViewColumn wynik = null;
+            foreach (DataGridViewColumn k in dgv.Columns)
+                if ((!tylkoWidoczne || k.Visible) && (kol == null || k.DisplayIndex > kol.DisplayIndex) && (wynik == null || k.DisplayIndex < wynik.DisplayIndex))
+                    wynik = k;
+            return wynik;
         }
 
         private String ExcelColumnName(Int32 columnIndex)

@@ -58,6 +58,7 @@ namespace CustomGrid
                         g0 = "";
                         g1 = " or ";
                     }
+                    zakres = false;
                 }
                 else if ((tmp == ",") || (tmp == " "))
                 {
