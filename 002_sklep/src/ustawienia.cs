@@ -33,7 +33,7 @@ namespace sklep
         // Znaki sterujące drukarki; sety ustawia je, gdy pozwala na to prawaWpisywanie.
         public string CRLF = "\r\n", CHR13 = "\r";
         public string CHR12 = "", CHR14 = "", CHR15 = "", CHR18 = "", CHR20 = "", chrni = "", chrwy = "";
-        public string strKodowa = "852";
+        public string strKodowa = "";
         public string pfak2 = "", pfak3 = "", pfak4 = "";
         public bool vatOdSumy;
 
