@@ -39,6 +39,7 @@ namespace sklep
             gazetka = new Gazetka();
             Controls.Add(gazetka);
             pokazWarunki();
+            dataGridViewZamowienia.DataSource = new bazy().pobierzZamowienia();
         }
 
         /// <summary>
@@ -53,7 +54,62 @@ namespace sklep
 
         private void menuItemUstawienia_Click(object sender, EventArgs e)
         {
-            new setup().ShowDialog(this);
+            new setup().Show(this);
+        }
+
+        private void menuItemGazetka_Click(object sender, EventArgs e)
+        {
+            if (gazetka.getPictureList())
+                gazetka.nastepne(this, null);
+        }
+
+        private void menuItemZdjecia_Click(object sender, EventArgs e)
+        {
+            string s = new getfile().GetDir();
+            if (s.StartsWith("!error"))
+                MessageBox.Show(s, "Błąd");
+            else
+                MessageBox.Show("Pobieranie zdjęć zakończone.", "Zdjęcia");
+        }
+
+        /// <summary>
+        /// Towary wybranego warunku selekcji (bez wybranego: wszystkie); wybrany typ pokazuje labelTyp.
+        /// </summary>
+        private void menuItemZamowienie_Click(object sender, EventArgs e)
+        {
+            int i = comboBoxWarunki.SelectedIndex;
+            ZamowienieNaZadanieWybierzTyp okno = new ZamowienieNaZadanieWybierzTyp(new bazy().pobierzTowary(i < 0 ? "" : seta.warunekc[i]));
+            if (okno.ShowDialog(this) == DialogResult.OK)
+                labelTyp.Text = okno.WybranyTyp;
+        }
+
+        /// <summary>
+        /// Faktura zamówienia wybranego w liście na drukarce szeregowej; nabywca z kontrahentów,
+        /// płatnik to jego kodplatnika (bez osobnego płatnika pKod 0).
+        /// </summary>
+        private void menuItemFakturaDrukarka_Click(object sender, EventArgs e)
+        {
+            bazy baz = new bazy();
+            KontrahentDO k = baz.pobierzKontrahenta(Convert.ToInt32(dataGridViewZamowienia.CurrentRow.Cells["kod"].Value));
+            KontrahentDO p = baz.pobierzKontrahenta(k.kodPlatnika);
+            kKod = k.kod; kKto = k.nazwa; kKto1 = k.nazwa1; kUlica = k.ulica; kKodpocz = k.kodPocztowy; kMiasto = k.miasto; kNip = k.nip; kKodpl = k.kodPlatnika; kStzad = k.stzad;
+            pKod = p.kod; pKto = p.nazwa; pKto1 = p.nazwa1; pUlica = p.ulica; pMiasto = p.miasto; pNip = p.nip;
+            new faktura().drukuj(Convert.ToInt32(dataGridViewZamowienia.CurrentRow.Cells["id"].Value));
+        }
+
+        private void menuItemFakturaPodglad_Click(object sender, EventArgs e)
+        {
+            PrintPreviewDialog podglad = new PrintPreviewDialog();
+            podglad.Document = new Fakturowanie.FakturaPrint(new bazy().pobierzFakture(Convert.ToInt32(dataGridViewZamowienia.CurrentRow.Cells["id"].Value)));
+            podglad.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Ta sama faktura od razu na drukarce domyślnej (przycisk drukowania w podglądzie Mono nie drukuje).
+        /// </summary>
+        private void menuItemFakturaDrukuj_Click(object sender, EventArgs e)
+        {
+            new Fakturowanie.FakturaPrint(new bazy().pobierzFakture(Convert.ToInt32(dataGridViewZamowienia.CurrentRow.Cells["id"].Value))).Print();
         }
 
         /// <summary>

@@ -50,6 +50,7 @@ namespace sklep
             if (this.Image != null)
             {
                 this.Image.Dispose();
+                this.Image = null;
             }
             // While this flag is set, clicks do not try to open files that are being rewritten.
             _Pobieranie = true;
@@ -68,6 +69,7 @@ namespace sklep
                 // folder partly filled.
                 if (Directory.Exists(@".\Gazetka\")) Directory.Delete(@".\Gazetka\", true);
                 Directory.CreateDirectory(@".\Gazetka\");
+                nr = 0;
                 while (!reader.EndOfStream)
                 {
                     string fileName = reader.ReadLine();
@@ -150,6 +152,8 @@ namespace sklep
         private void InicjalizacjaKomponentu()
         {
             this.Cursor = Cursors.Hand;
+            // Mono 6.8 leaves 24-bit images (colour JPEGs) undrawn in a double-buffered control.
+            this.DoubleBuffered = false;
             this.Dock = DockStyle.None;
             this.ErrorImage = null;
             this.Location = new Point(0, 57);

@@ -381,7 +381,7 @@ namespace sklep
      /// Maps a VAT letter to its rate in percent. Only A, B and C have non-zero rates. D, E, '0',
      /// 'Z' and any unknown letter all give 0.
      /// </summary>
-     private decimal nvat(char vacik)
+     internal decimal nvat(char vacik)
      {
          decimal nv = 0;
 

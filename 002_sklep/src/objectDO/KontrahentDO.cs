@@ -9,6 +9,9 @@ namespace sklep.objectDO
         public int kod { get; set; }
         public int kodPlatnika { get; set; }
         public string nazwa { get; set; }
+        public string nazwa1 { get; set; }
+        public string nazwa2 { get; set; }
+        public decimal stzad { get; set; }
         public string miasto { get; set; }
         public string ulica { get; set; }
         public string kodPocztowy { get; set; }
