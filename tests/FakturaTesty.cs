@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlServerCe;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -16,36 +15,25 @@ namespace Testy
     /// Faktura zamówienia (dwie stawki VAT, rabat, osobny płatnik) wybranego w oknie głównym: na drukarce
     /// szeregowej (stubs/drukarka, wydruk w pliku) i na domyślnej drukarce CUPS-PDF (tekst PDF z $HOME/PDF).
     /// </summary>
-    public class FakturaTesty : IDisposable
+    public class FakturaTesty : FolderRoboczy
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "faktura-" + Guid.NewGuid().ToString("N"));
-        readonly string poprzedni = Directory.GetCurrentDirectory();
         Form1 okno;
 
         public FakturaTesty()
         {
-            Directory.CreateDirectory(folder);
-            Directory.SetCurrentDirectory(folder);
-            Form1.seta = new ustawienia();
-            Form1.seta.connStr = "Data Source=" + Path.Combine(folder, "sklep.sdf");
-            Form1.utworzBaze();
-            SqlCeConnection connection = new SqlCeConnection(Form1.seta.connStr);
-            connection.Open();
-            new SqlCeCommand("insert into kontrahenci (kod,kodplatnika,nazwa,nazwa1,nazwa2,miasto,ulica,kodpocztowy,nip,stzad) values " +
+            Wykonaj("insert into kontrahenci (kod,kodplatnika,nazwa,nazwa1,nazwa2,miasto,ulica,kodpocztowy,nip,stzad) values " +
                 "(101,200,'Sklep Pod Lipa','Jan Nowak','','Krakow','Dluga 5','30-001','677-11',150.5),(200,0,'Centrala Handlowa','','','Katowice','Gorna 1','40-002','634-22',0);" +
                 "insert into towary (id,ind_typ,nazw_mat,pasek,jm,vat,sww) values (1,'T1','Mleko 1l','5901','szt','B','10.51'),(2,'T2','Kawa 250g','5902','szt','A','10.83');" +
                 "insert into zam values (1,'FV/15/2024','2024-03-05','2024-03-19','P','',101,'FV',25.5,25,0,0,0,5.61,1.75,0,0,0,0,0,20);" +
-                "insert into zam1 (idz,idt,ilosc,cena,upust) values (1,1,10,2.5,0),(1,2,3,10,15)", connection).ExecuteNonQuery();
-            connection.Close();
+                "insert into zam1 (idz,idt,ilosc,cena,upust) values (1,1,10,2.5,0),(1,2,3,10,15)");
             okno = new Form1();
             okno.Show();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             okno.Dispose();
-            Directory.SetCurrentDirectory(poprzedni);
-            Directory.Delete(folder, true);
+            base.Dispose();
         }
 
         void Menu(string nazwa)
@@ -123,10 +111,7 @@ namespace Testy
             FakturaDO f = new bazy().pobierzFakture(1);
             Assert.Equal(new[] { 2.68M, 10.37M }, f.PozycjeFaktury.Select(p => p.CenaJedn));
             Assert.Equal(new[] { 26.75M, 31.11M }, f.PozycjeFaktury.Select(p => p.WartoscBrutto));
-            SqlCeConnection connection = new SqlCeConnection(Form1.seta.connStr);
-            connection.Open();
-            new SqlCeCommand("update kontrahenci set kodplatnika=0 where kod=101", connection).ExecuteNonQuery();
-            connection.Close();
+            Wykonaj("update kontrahenci set kodplatnika=0 where kod=101");
             Assert.Equal("101", new bazy().pobierzFakture(1).Platnik.Numer);
         }
     }

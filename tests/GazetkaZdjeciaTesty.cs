@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlServerCe;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -18,26 +17,14 @@ namespace Testy
     /// Gazetka z FTP, zdjęcia z serwera sklepu i zamówienie na żądanie; zastępcze serwery test
     /// uruchamia sam na wolnych portach 127.0.0.1, w świeżym folderze roboczym.
     /// </summary>
-    public class GazetkaZdjeciaTesty : IDisposable
+    public class GazetkaZdjeciaTesty : FolderRoboczy
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "gazetka-" + Guid.NewGuid().ToString("N"));
-        readonly string poprzedni = Directory.GetCurrentDirectory();
         Process serwer;
 
-        public GazetkaZdjeciaTesty()
-        {
-            Directory.CreateDirectory(folder);
-            Directory.SetCurrentDirectory(folder);
-            Form1.seta = new ustawienia();
-            Form1.seta.connStr = "Data Source=" + Path.Combine(folder, "sklep.sdf");
-            Form1.utworzBaze();
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             Zatrzymaj();
-            Directory.SetCurrentDirectory(poprzedni);
-            Directory.Delete(folder, true);
+            base.Dispose();
         }
 
         void Zatrzymaj()
@@ -132,11 +119,8 @@ namespace Testy
         [Fact]
         public void ZamowienieNaZadaniePokazujeTowaryWarunkuIZwracaWybranyTyp()
         {
-            SqlCeConnection c = new SqlCeConnection(Form1.seta.connStr);
-            c.Open();
-            new SqlCeCommand("insert into towary (ind_typ,grupa) values ('T1','A'),('T2','A'),('T3','B')", c).ExecuteNonQuery();
-            new SqlCeCommand("insert into startmag (pomeg,tresc,nrtpor,jaka) values (6701001,'Grupa A','000','grupa=''A''')", c).ExecuteNonQuery();
-            c.Close();
+            Wykonaj("insert into towary (ind_typ,grupa) values ('T1','A'),('T2','A'),('T3','B')");
+            Wykonaj("insert into startmag (pomeg,tresc,nrtpor,jaka) values (6701001,'Grupa A','000','grupa=''A''')");
             new sety().setCombo2();
             Assert.Equal(3, new bazy().pobierzTowary("").Rows.Count);
 

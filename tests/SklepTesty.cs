@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlServerCe;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,36 +14,11 @@ namespace Testy
     /// Start, ustawienia, zapisane warunki i numer seryjny sklepu, na bazie ze schematu baza.sql
     /// w świeżym folderze roboczym.
     /// </summary>
-    public class SklepTesty : IDisposable
+    public class SklepTesty : FolderRoboczy
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "sklep-" + Guid.NewGuid().ToString("N"));
-        readonly string poprzedni = Directory.GetCurrentDirectory();
-
-        public SklepTesty()
-        {
-            Directory.CreateDirectory(folder);
-            Directory.SetCurrentDirectory(folder);
-            Form1.seta = new ustawienia();
-            Form1.utworzBaze();
-        }
-
-        public void Dispose()
-        {
-            Directory.SetCurrentDirectory(poprzedni);
-            Directory.Delete(folder, true);
-        }
-
         static T Pole<T>(object o, string nazwa)
         {
             return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Wykonaj(string sql)
-        {
-            SqlCeConnection connection = new SqlCeConnection(Form1.seta.connStr);
-            connection.Open();
-            new SqlCeCommand(sql, connection).ExecuteNonQuery();
-            connection.Close();
         }
 
         [Fact]
