@@ -39,7 +39,7 @@ namespace sklep
             gazetka = new Gazetka();
             Controls.Add(gazetka);
             pokazWarunki();
-            dataGridViewZamowienia.DataSource = new bazy().pobierzZamowienia();
+            dataGridViewZamowienia.DataSource = baz.pobierzZamowienia();
         }
 
         /// <summary>
@@ -94,13 +94,18 @@ namespace sklep
             KontrahentDO p = baz.pobierzKontrahenta(k.kodPlatnika);
             kKod = k.kod; kKto = k.nazwa; kKto1 = k.nazwa1; kUlica = k.ulica; kKodpocz = k.kodPocztowy; kMiasto = k.miasto; kNip = k.nip; kKodpl = k.kodPlatnika; kStzad = k.stzad;
             pKod = p.kod; pKto = p.nazwa; pKto1 = p.nazwa1; pUlica = p.ulica; pMiasto = p.miasto; pNip = p.nip;
-            new faktura().drukuj(Convert.ToInt32(dataGridViewZamowienia.CurrentRow.Cells["id"].Value));
+            new faktura().drukuj(wybraneZamowienie());
+        }
+
+        private int wybraneZamowienie()
+        {
+            return Convert.ToInt32(dataGridViewZamowienia.CurrentRow.Cells["id"].Value);
         }
 
         private void menuItemFakturaPodglad_Click(object sender, EventArgs e)
         {
             PrintPreviewDialog podglad = new PrintPreviewDialog();
-            podglad.Document = new Fakturowanie.FakturaPrint(new bazy().pobierzFakture(Convert.ToInt32(dataGridViewZamowienia.CurrentRow.Cells["id"].Value)));
+            podglad.Document = new Fakturowanie.FakturaPrint(new bazy().pobierzFakture(wybraneZamowienie()));
             podglad.ShowDialog(this);
         }
 
@@ -109,7 +114,7 @@ namespace sklep
         /// </summary>
         private void menuItemFakturaDrukuj_Click(object sender, EventArgs e)
         {
-            new Fakturowanie.FakturaPrint(new bazy().pobierzFakture(Convert.ToInt32(dataGridViewZamowienia.CurrentRow.Cells["id"].Value))).Print();
+            new Fakturowanie.FakturaPrint(new bazy().pobierzFakture(wybraneZamowienie())).Print();
         }
 
         /// <summary>
