@@ -204,23 +204,23 @@ namespace Testy
             Assert.Equal(3, arkusz.Length);
         }
 
-        [Fact]
-        public void PowyzejLimituWierszyEksportIdzieDoCsv()
+        [Theory]
+        [InlineData("Zapisz do excela", "\"Nazwa\";\"Cena\";\"Zaznacz\";\"J.m.\";")]
+        [InlineData("Zapisz do excela (wszystkie)", "\"Id\";\"Nazwa\";\"Cena\";\"Zaznacz\";\"J.m.\";")]
+        public void PowyzejLimituWierszyEksportIdzieDoCsv(string pozycja, string naglowki)
         {
             int limit = ExcelClass._MAX_DATA;
             ExcelClass._MAX_DATA = 1;
             try
             {
                 string plik;
-                string[] arkusz = Eksport("Zapisz do excela", out plik);
+                string[] arkusz = Eksport(pozycja, out plik);
                 string csv = Path.Combine(Application.StartupPath, "Excel", Path.GetFileName(plik).Substring(18));
-                Assert.Equal("\"Nazwa\";\"Cena\";\"Zaznacz\";\"J.m.\";", File.ReadAllLines(csv)[0]);
+                Assert.Equal(naglowki, File.ReadAllLines(csv)[0]);
                 File.Delete(csv);
                 if (!Directory.EnumerateFileSystemEntries(Path.GetDirectoryName(csv)).Any())
                     Directory.Delete(Path.GetDirectoryName(csv));
-                Assert.Equal("\"Gruszki\";\"" + 6.2m + "\";\"1\";\"szt\"", arkusz[2]);
-                // Eksport wszystkich kolumn ma własny limit, ale droga przez arkusz i tak odmawia.
-                Assert.Throws<ArgumentException>(() => Kliknij("Zapisz do excela (wszystkie)"));
+                Assert.EndsWith("\"Gruszki\";\"" + 6.2m + "\";\"1\";\"szt\"", arkusz[2]);
             }
             finally
             {

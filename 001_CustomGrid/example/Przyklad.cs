@@ -99,10 +99,11 @@ namespace Przyklad
                 Kolumna k = lista(e.ColumnIndex).FirstOrDefault(x => x.SqlColumn == e.Value as string);
                 if (k != null) { e.Value = k.Header; e.FormattingApplied = true; }
             };
-            g.CellParsing += (s, e) =>
+            // Wybrana z listy kolumna lub łącznik trafia do komórki jako nagłówek, bez CellParsing.
+            g.CellValueChanged += (s, e) =>
             {
-                Kolumna k = lista(e.ColumnIndex).FirstOrDefault(x => x.Header == e.Value as string);
-                if (k != null) { e.Value = k.SqlColumn; e.ParsingApplied = true; }
+                Kolumna k = lista(e.ColumnIndex).FirstOrDefault(x => x.Header == g[e.ColumnIndex, e.RowIndex].Value as string);
+                if (k != null) g[e.ColumnIndex, e.RowIndex].Value = k.SqlColumn;
             };
             g.EditingControlShowing += (s, e) => { if (e.Control is ComboBox) ((ComboBox)e.Control).DisplayMember = "Header"; };
         }

@@ -334,9 +334,7 @@ namespace CustomGrid
         private void excelAll_Click(object sender, EventArgs e)
         {
             ExcelClass ex = new ExcelClass();
-            // The all-columns export uses a fixed 100000-row limit instead of
-            // ExcelClass._MAX_DATA.
-            if (this.Rows.Count > 100000)
+            if (this.Rows.Count > ExcelClass._MAX_DATA)
                 ex.DataGridViewToCsv(this, false);
             else
                 ex.DataGridViewToExcel_Fast(this, false);
