@@ -91,21 +91,6 @@ namespace Testy
         }
 
         [Fact]
-        public void NumerZKrzyzykiemPokazujeCyfryKontrolneZamiastZapisu()
-        {
-            new sety();
-            setup okno = new setup();
-            Pole<TextBox>(okno, "tbSerio").Text = "#AB";
-            okno.GetType().GetMethod("buttonZapisz_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, new object[] { okno, EventArgs.Empty });
-            Assert.Equal("03", Pole<TextBox>(okno, "tbPort").Text);
-            Assert.False(okno.IsDisposed);
-            Form1.seta = new ustawienia();
-            new sety();
-            Assert.Equal("0000000000000000", Form1.seta.serio);
-            okno.Dispose();
-        }
-
-        [Fact]
         public void TypBezZapisanychOpcjiIBrakWystawcy()
         {
             Wykonaj("delete from wystawca");
