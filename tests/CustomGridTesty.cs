@@ -71,7 +71,7 @@ namespace Testy
         /// Wywołuje otworz; pierwsze okno modalne, które pokaże, dostaje obsluz (domyślnie je
         /// zamyka). Zwraca tytuł tego okna.
         /// </summary>
-        string Modalne(Action otworz, Action<Form> obsluz = null)
+        internal static string Modalne(Action otworz, Action<Form> obsluz = null)
         {
             string tytul = null;
             EventHandler idle = null;
@@ -123,6 +123,9 @@ namespace Testy
             Assert.Equal(new[] { false, true, true, true, true, true }, uklad.Select(k => k.columnVisible));
             Assert.Equal("DataGridViewCheckBoxColumn", uklad[3].columnType);
             Assert.True(uklad[5].columnReadOnly);
+
+            grid.SetColumns(uklad);
+            Assert.Equal(new object[] { "kg", "szt" }, Assert.IsType<DataGridViewComboBoxColumn>(grid.Columns["jednostka"]).Items.Cast<object>());
         }
 
         [Fact]
@@ -211,6 +214,7 @@ namespace Testy
         {
             int limit = ExcelClass._MAX_DATA;
             ExcelClass._MAX_DATA = 1;
+            tabela.Rows[1]["nazwa"] = "Gruszki \"Lukasówki\"";
             try
             {
                 string plik;
@@ -220,12 +224,23 @@ namespace Testy
                 File.Delete(csv);
                 if (!Directory.EnumerateFileSystemEntries(Path.GetDirectoryName(csv)).Any())
                     Directory.Delete(Path.GetDirectoryName(csv));
-                Assert.EndsWith("\"Gruszki\";\"" + 6.2m + "\";\"1\";\"szt\"", arkusz[2]);
+                Assert.EndsWith("\"Gruszki \"\"Lukasówki\"\"\";\"" + 6.2m + "\";\"1\";\"szt\"", arkusz[2]);
             }
             finally
             {
                 ExcelClass._MAX_DATA = limit;
             }
+        }
+
+        [Fact]
+        public void EksportTabeliBezUsunietychIOdfiltrowanychWierszy()
+        {
+            tabela.Rows.Add(3, "Śliwki", 2m, 1, "kg");
+            tabela.Rows[0].Delete();
+            tabela.DefaultView.RowFilter = "id < 3";
+            grid.DataSource = tabela;
+            string plik;
+            Assert.Equal(new[] { "\"Nazwa\";\"Cena\";\"Zaznacz\";\"J.m.\"", "\"Gruszki\";\"" + 6.2m + "\";\"1\";\"szt\"" }, Eksport("Zapisz do excela", out plik));
         }
 
         [Theory]
@@ -267,7 +282,7 @@ namespace Testy
         public void ImportZPlikuArkusza()
         {
             string plik = Path.Combine(folder, "towary.csv");
-            File.WriteAllText(plik, "nazwa;cena;;\n\"Sok; jabłkowy\";7.99\nChleb;4.50\n");
+            File.WriteAllText(plik, "nazwa;;cena;;\n\"Sok; jabłkowy\";bez nagłówka;7.99\nChleb;;4.50\n");
             ExcelClass excel = new ExcelClass();
 
             Assert.Equal(new[] { "towary" }, excel.Excel_GetSheets(plik));
@@ -296,6 +311,8 @@ namespace Testy
             Assert.Equal(tekst, ostatnie[0].Text);
             ostatnie[0].PerformClick();
             Assert.Equal("(t.nazwa like 'J%') OR (p.cena >='1' and p.cena <='5')", poStarcie.WarunekSql);
+            poStarcie.UstawWarunek("[Nazwa]a]b");
+            Assert.Equal("(t.nazwa ='a')", poStarcie.WarunekSql);
             poStarcie.FindForm().Dispose();
         }
 
@@ -343,6 +360,7 @@ namespace Testy
         [InlineData("[Nazwa]a[i][Cena]1-5", "(nazwa ='a') and (cena >='1' and cena <='5')")]
         [InlineData("[Nazwa]a[lub][Inna]b", "(nazwa ='a') or ([Inna] ='b')")]
         [InlineData("[Nazwa]a[bez][Cena]5", "(nazwa ='a') and not (cena ='5')")]
+        [InlineData("[Nazwa]a[lub][Cena]5[i][Nazwa]b", "((nazwa ='a') or (cena ='5')) and (nazwa ='b')")]
         public void ObliczLinijkeLaczyWarunkiOperatorami(string linia, string sql)
         {
             Assert.Equal(sql, PytaniaSQL.ObliczLinijke(linia, new[] { new Kolumna("Nazwa", "nazwa"), new Kolumna("Cena", "cena") }));
@@ -356,7 +374,7 @@ namespace Testy
             Assert.Equal("2,3", PytaniaSQL.GetIdemy(tabela, true));
             Assert.Equal(" idd in (2,3)", PytaniaSQL.GetIdemy(tabela, false));
             tabela.Rows[0]["zaznacz"] = 1;
-            Assert.Throws<ArgumentOutOfRangeException>(() => PytaniaSQL.GetIdemy(tabela));
+            Assert.Equal(" idd in ()", PytaniaSQL.GetIdemy(tabela));
         }
     }
 }

@@ -150,7 +150,8 @@ namespace CustomGrid
 
                     case "DataGridViewComboBoxColumn":
                         var comboColumn = new DataGridViewComboBoxColumn();
-                        comboColumn.Items.AddRange(column.comboData);
+                        if (column.comboData != null)
+                            comboColumn.Items.AddRange(column.comboData);
                         dgvColumn = comboColumn;
                         break;
 
@@ -210,8 +211,8 @@ namespace CustomGrid
             {
                 // The runtime type name is stored as columnType, e.g. "DataGridViewTextBoxColumn".
                 // SetColumns does not match that name and falls back to a text box column, while
-                // checkbox and combo names do match. Combo items are stored as null.
-                returnList.Add(new GridColumnDO(col.DisplayIndex, col.Name, col.HeaderText, col.DataPropertyName, col.Width, col.DefaultCellStyle.ForeColor.ToArgb(), col.DefaultCellStyle.BackColor.ToArgb(), col.Visible, col.GetType().Name,null,col.ReadOnly));
+                // checkbox and combo names do match. Combo items are stored as their texts.
+                returnList.Add(new GridColumnDO(col.DisplayIndex, col.Name, col.HeaderText, col.DataPropertyName, col.Width, col.DefaultCellStyle.ForeColor.ToArgb(), col.DefaultCellStyle.BackColor.ToArgb(), col.Visible, col.GetType().Name,(col as DataGridViewComboBoxColumn)?.Items.Cast<object>().Select(o => Convert.ToString(o)).ToArray(),col.ReadOnly));
             }
             return returnList;
         }
@@ -341,9 +342,11 @@ namespace CustomGrid
         }
         private void wydruk_Click(object sender, EventArgs e)
         {
-            PrintPreviewDialog prPrevDialog = new PrintPreviewDialog();
-            prPrevDialog.Document = this._PrintDocument1;
-            prPrevDialog.ShowDialog();
+            using (PrintPreviewDialog prPrevDialog = new PrintPreviewDialog())
+            {
+                prPrevDialog.Document = this._PrintDocument1;
+                prPrevDialog.ShowDialog();
+            }
         }
 
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)

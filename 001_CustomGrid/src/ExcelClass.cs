@@ -64,17 +64,18 @@ namespace CustomGrid
                 {
                     System.Data.DataTable dt = (System.Data.DataTable)dgv.DataSource;
 
-                    for (int i = 0; i < dt.Rows.Count; i++)
+                    for (int i = 0; i < dt.DefaultView.Count; i++)
                     {
-                        // Reads from the bound DataTable by DataPropertyName, so a column with no
-                        // matching data property throws here.
-                        String value = dt.Rows[i][kol.DataPropertyName].ToString();
+                        // Reads the rows the grid shows (the table's default view, without filtered
+                        // out or deleted rows) by DataPropertyName, so a column with no matching
+                        // data property throws here.
+                        String value = dt.DefaultView[i][kol.DataPropertyName].ToString();
                         // Long texts are cut to _MAX_LENGHT characters; shorter values keep their
                         // original type rather than being stored as strings.
                         if (value.Length >= _MAX_LENGHT)
                             values[i, nrKol] = (String)value.Substring(0, _MAX_LENGHT);
                         else
-                            values[i, nrKol] = (object)dt.Rows[i][kol.DataPropertyName];
+                            values[i, nrKol] = (object)dt.DefaultView[i][kol.DataPropertyName];
                     }
                 }
                 else
@@ -145,17 +146,17 @@ namespace CustomGrid
                 {
                     System.Data.DataTable dt = (System.Data.DataTable)dgv.DataSource;
 
-                    for (int i = 0; i < dt.Rows.Count; i++)
+                    for (int i = 0; i < dt.DefaultView.Count; i++)
                     {
                         kol = NastepnaKolumna(dgv, null, tylkoWidoczne);
                         while (kol != null)
                         {
-                            String value = dt.Rows[i][dgv.Columns[kol.Index].DataPropertyName].ToString();
+                            String value = dt.DefaultView[i][dgv.Columns[kol.Index].DataPropertyName].ToString();
                             // Embedded quotes are doubled so a quoted field stays intact.
                             if (value.Length >= _MAX_LENGHT)
                                 writer.Write("\"" + value.Substring(0, _MAX_LENGHT).Replace("\"", "\"\"") + "\";");
                             else
-                                writer.Write("\"" + dt.Rows[i][dgv.Columns[kol.Index].DataPropertyName].ToString().Replace("\"", "\"\"") + "\";");
+                                writer.Write("\"" + dt.DefaultView[i][dgv.Columns[kol.Index].DataPropertyName].ToString().Replace("\"", "\"\"") + "\";");
                             kol = NastepnaKolumna(dgv, kol, tylkoWidoczne);
                         }
                         writer.WriteLine();
@@ -170,11 +171,11 @@ namespace CustomGrid
                         {
                             String value = Convert.ToString(dgv[kol.Index, i].Value);
                             // Convert.ToString turns a null value into an empty string, so an
-                            // empty cell becomes "".
+                            // empty cell becomes "". Embedded quotes are doubled here too.
                             if (value.Length >= _MAX_LENGHT)
-                                writer.Write("\"" + value.Substring(0, _MAX_LENGHT) + "\";");
+                                writer.Write("\"" + value.Substring(0, _MAX_LENGHT).Replace("\"", "\"\"") + "\";");
                             else
-                                writer.Write("\"" + dgv[kol.Index, i].Value + "\";");
+                                writer.Write("\"" + value.Replace("\"", "\"\"") + "\";");
                             kol = NastepnaKolumna(dgv, kol, tylkoWidoczne);
                         }
                         writer.WriteLine();
@@ -273,8 +274,7 @@ namespace CustomGrid
 
         /// <summary>
         /// Row 1 of the used range becomes column names and later rows become string data. An empty
-        /// header cell adds no column, so values under it or to its right can land at the wrong
-        /// index or go out of range.
+        /// header cell adds no column, and values under it are left out.
         /// </summary>
         public System.Data.DataTable ExcelToDataTable(string file, string worksheet)
         {
@@ -304,9 +304,10 @@ namespace CustomGrid
                 System.Data.DataRow row = dt.NewRow();
                 for (int ii = 1; ii <= excelRange.Columns.Count; ii++)
                 {
+                    var naglowek = ((Microsoft.Office.Interop.Excel.Range)excelRange.Cells[1, ii]).Value2;
                     var val = ((Microsoft.Office.Interop.Excel.Range)excelRange.Cells[i, ii]).Value2;
-                    if (val != null)
-                        row[ii - 1] = val.ToString();
+                    if (val != null && naglowek != null)
+                        row[naglowek.ToString()] = val.ToString();
                 }
                 dt.Rows.Add(row);
             }

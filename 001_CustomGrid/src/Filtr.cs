@@ -194,11 +194,12 @@ namespace CustomGrid
                 return;
 
             string lacznik = "";
-            for (int i = 0; i < kolumny.Length; i++)
+            for (int i = 0; i + 1 < kolumny.Length; i++)
             {
                 string[] operatorzy = kolumny[i+1].Split('[');
                 string wartosc = operatorzy[0];
                 string naglowek = kolumny[i].Split('[')[1];
+                bool dodany = false;
                 for (int j = 0; j < Kolumny.Count(); j++)
                 {
                     if (Kolumny[j].Header == naglowek)
@@ -206,10 +207,11 @@ namespace CustomGrid
                         dataGridView1.Rows.Add(); 
                         dataGridView1.Rows[dataGridView1.Rows.Count-2].Cells[2].Value = wartosc;
                         dataGridView1.Rows[dataGridView1.Rows.Count-2].Cells[1].Value = Kolumny[j].SqlColumn;
+                        dodany = true;
                         break;
                     }
                 }
-                for (int j = 0; j < Lacznik.Count(); j++)
+                for (int j = 0; dodany && j < Lacznik.Count(); j++)
                 {
                     if (Lacznik[j].Header == lacznik)
                     {

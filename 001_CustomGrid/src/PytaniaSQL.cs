@@ -156,8 +156,7 @@ namespace CustomGrid
                             zawartosc = "[" + zawartosc.Replace("]", "]]") + "]";
                         if (operator_.Length > 0)
                         {
-                            if (warst.Substring(0, 1) != "(")
-                                warst = "(" + warst + ")";
+                            warst = "(" + warst + ")";
                             string tmp = ObliczWarunek(zawartosc, warunek);
                             warst = warst + (operator_ == "i" ? " and " :
                                                             (operator_ == "lub" ? " or " :
@@ -186,7 +185,8 @@ namespace CustomGrid
             for (int i = 0; i < dt.Rows.Count; i++)
                 if (dt.Rows[i]["zaznacz"].ToString() == "0")
                     idemy += dt.Rows[i]["id"].ToString() + ",";
-            idemy = " idd in (" + idemy.Remove(idemy.Length - 1) + ")";
+            if (idemy.Length != 0) idemy = idemy.Remove(idemy.Length - 1);
+            idemy = " idd in (" + idemy + ")";
             return idemy;
         }
 
