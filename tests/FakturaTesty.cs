@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -24,7 +25,7 @@ namespace Testy
             Wykonaj("insert into kontrahenci (kod,kodplatnika,nazwa,nazwa1,nazwa2,miasto,ulica,kodpocztowy,nip,stzad) values " +
                 "(101,200,'Sklep Pod Lipa','Jan Nowak','','Krakow','Dluga 5','30-001','677-11',150.5),(200,0,'Centrala Handlowa','','','Katowice','Gorna 1','40-002','634-22',0);" +
                 "insert into towary (id,ind_typ,nazw_mat,pasek,jm,vat,sww) values (1,'T1','Mleko 1l','5901','szt','B','10.51'),(2,'T2','Kawa 250g','5902','szt','A','10.83');" +
-                "insert into zam values (1,'FV/15/2024','2024-03-05','2024-03-19','P','',101,'FV',25.5,25,0,0,0,5.61,1.75,0,0,0,0,0,20);" +
+                "insert into zam values (1,'FV/15','2024-03-05','2024-03-19','P','',101,'FV',25.5,25,0,0,0,5.61,1.75,0,0,0,0,0,20);" +
                 "insert into zam1 (idz,idt,ilosc,cena,upust) values (1,1,10,2.5,0),(1,2,3,10,15)");
             okno = new Form1();
             okno.Show();
@@ -64,7 +65,7 @@ namespace Testy
             {
                 Uruchom("kill", File.ReadAllText("com6.pid"));
             }
-            Assert.Contains("Faktura VAT-FV nr:FV/15/2024", wydruk);
+            Assert.Contains("Faktura VAT-FV nr:FV/15", wydruk);
             Assert.Contains("Kod: 000101", wydruk);
             Assert.Matches("Sklep Pod Lipa +Centrala Handlowa", wydruk);
             Assert.Contains("|Kawa 250g                               |      3.00|      8.50|      25.50|10.83         |szt| 15.00|22%|      31.11|", wydruk);
@@ -108,7 +109,12 @@ namespace Testy
         [Fact]
         public void PozycjePoRabacieIPlatnikBezOsobnegoToNabywca()
         {
-            FakturaDO f = new bazy().pobierzFakture(1);
+            // Kultura z przecinkiem dziesiętnym, jak na polskim Windows.
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            FakturaDO f;
+            try { f = new bazy().pobierzFakture(1); }
+            finally { Thread.CurrentThread.CurrentCulture = kultura; }
             Assert.Equal(new[] { 2.68M, 10.37M }, f.PozycjeFaktury.Select(p => p.CenaJedn));
             Assert.Equal(new[] { 26.75M, 31.11M }, f.PozycjeFaktury.Select(p => p.WartoscBrutto));
             Wykonaj("update kontrahenci set kodplatnika=0 where kod=101");

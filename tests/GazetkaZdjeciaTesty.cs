@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using sklep;
@@ -88,6 +89,12 @@ namespace Testy
             Assert.Equal(pierwsza, gazetka.Image.Width);
             gazetka.nastepne(gazetka, EventArgs.Empty);
             Assert.Equal(30 - pierwsza, gazetka.Image.Width);
+
+            // Nieudane pobieranie (serwer zatrzymany): komunikat, potem kontrolka nadal się rysuje.
+            Zatrzymaj();
+            okno.Show();
+            Assert.NotNull(CustomGridTesty.Modalne(() => okno.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text.StartsWith("Gazetka")).PerformClick()));
+            gazetka.Refresh();
             okno.Dispose();
         }
 
@@ -103,6 +110,43 @@ namespace Testy
             File.WriteAllText(plik, "x");
             Assert.Equal("", new getfile().GetDir());
             Assert.Equal("x", File.ReadAllText(plik));
+        }
+
+        /// <summary>
+        /// Pakiet dłuższy niż 4096 znaków, który przychodzi w dwóch częściach.
+        /// </summary>
+        [Fact]
+        public void ZdjecieZPakietuDluzszegoNizBuforIPodzielonego()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Form1.seta.adresIp = "127.0.0.1";
+            Form1.seta.port = ((IPEndPoint)l.LocalEndpoint).Port.ToString();
+            string dane = new string('a', 3000) + new string('b', 3000);
+            Thread serwerTestowy = new Thread(() =>
+            {
+                using (TcpClient c = l.AcceptTcpClient())
+                {
+                    StreamReader r = new StreamReader(c.GetStream(), Encoding.GetEncoding(1250));
+                    StreamWriter w = new StreamWriter(c.GetStream(), Encoding.GetEncoding(1250)) { AutoFlush = true };
+                    r.ReadLine();
+                    w.WriteLine("Ok");
+                    r.ReadLine();
+                    w.WriteLine("duze.jpg");
+                    r.ReadLine();
+                    w.Write(dane.Length + "\n" + dane.Substring(0, 3000));
+                    Thread.Sleep(300);
+                    w.Write(dane.Substring(3000));
+                    r.ReadLine();
+                    w.WriteLine("!!Koniec!!");
+                    r.ReadLine();
+                }
+            });
+            serwerTestowy.Start();
+            Assert.Equal("", new getfile().GetDir());
+            serwerTestowy.Join();
+            l.Stop();
+            Assert.Equal(dane, File.ReadAllText(Path.Combine("Zdjęcia", "duze.jpg")));
         }
 
         [Fact]

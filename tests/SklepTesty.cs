@@ -42,19 +42,33 @@ namespace Testy
             okno.Dispose();
         }
 
+        /// <summary>
+        /// Trzy starty, każdy z zapisem ustawień: pierwszy dopisuje brakujące wiersze (także
+        /// prawaWpisywanie) z wartościami domyślnymi, zapis ich nie psuje, a typygrupy i kontrTrasy
+        /// przechodzą przez odczyt i zapis.
+        /// </summary>
         [Fact]
-        public void PierwszyOdczytDopisujeDomyslneWierszeDrugiJeCzyta()
+        public void OdczytDopisujeDomyslneWierszeAZapisJeZachowuje()
         {
-            new sety();
-            Assert.Equal("!", Form1.seta.port);
+            Wykonaj("delete from startmag where pomeg=6660006");
+            sety s = null;
+            Assert.Null(CustomGridTesty.Modalne(() => s = new sety()));
             Assert.Equal("x10", Form1.seta.mnoznikPZ);
             Assert.True(Form1.seta.vatOdSumy);
+            Form1.seta.kontrTrasy = 1;
+            s.update();
+            Wykonaj("update startmag set jaka='2' where pomeg=6663001");
 
             Form1.seta = new ustawienia();
-            new sety();
+            Assert.Null(CustomGridTesty.Modalne(() => s = new sety()));
+            s.update();
+            Form1.seta = new ustawienia();
+            Assert.Null(CustomGridTesty.Modalne(() => new sety()));
             Assert.Equal("10001", Form1.seta.port);
             Assert.Equal(6, Form1.seta.iportBT);
             Assert.Equal(0, Form1.seta.trasy);
+            Assert.Equal(1, Form1.seta.kontrTrasy);
+            Assert.Equal(2, Form1.seta.typygrupy);
             Assert.Equal(true, Form1.seta._CzyRozbijacPozycjePZ);
         }
 

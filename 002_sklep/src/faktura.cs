@@ -308,7 +308,7 @@ namespace sklep
                  serialPort.Write(Form1.seta.CRLF);
                  serialPort.Write(Form1.seta.CRLF);
 
-                 serialPort.Write(String.Format(fc("{0,0}słownie: ","") + slownie(brutto), Form1.seta.strKodowa));
+                 serialPort.Write(String.Format(fc("{0,0}słownie: " + slownie(brutto), ""), Form1.seta.strKodowa));
 
                 serialPort.Write(Form1.seta.CRLF);
                 serialPort.Write(Form1.seta.CRLF);
@@ -361,20 +361,22 @@ namespace sklep
      /// This rounds half up to 2 decimal places. Adding 0.000001 gives the value a fractional part
      /// with at least three digits, so c[1] always exists and Substring(2,1) can read the third
      /// decimal. Example: 12.345 becomes 12.345001, the third digit 5 is above 4, so the result is
-     /// 12.34 + 0.01 = 12.35. A value of 12.344 gives 12.34.
+     /// 12.34 + 0.01 = 12.35. A value of 12.344 gives 12.34. Below zero the cut-off value moves
+     /// down by 0.01 instead, so -12.346 gives -12.35.
      /// </summary>
      public SqlDecimal decround(SqlDecimal a)
      {
          a = a + 0.000001M;
          string b = a.ToString();
-         // The split relies on SqlDecimal.ToString writing "." as the separator.
+         // The split relies on SqlDecimal.ToString writing "." as the separator, and the parts
+         // are read back with the same "." whatever the current culture.
          string[] c = b.Split(Convert.ToChar("."));
          Console.Write(c[0] + c[1]);
          if (Convert.ToInt32(c[1].Substring(2,1)) > 4)
          {
-             a = Convert.ToDecimal(c[0] + "." + c[1].Substring(0, 2)) + 0.01M;
+             a = Convert.ToDecimal(c[0] + "." + c[1].Substring(0, 2), System.Globalization.CultureInfo.InvariantCulture) + (b.StartsWith("-") ? -0.01M : 0.01M);
          }
-         else { a = Convert.ToDecimal(c[0] + "." + c[1].Substring(0, 2)); }
+         else { a = Convert.ToDecimal(c[0] + "." + c[1].Substring(0, 2), System.Globalization.CultureInfo.InvariantCulture); }
          return a;
      }
      /// <summary>

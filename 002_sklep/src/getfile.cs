@@ -74,6 +74,7 @@ namespace sklep
             }
             catch
             {
+                cli.Close();
                 return "!error: brak połączenia";
             }
 
@@ -126,9 +127,11 @@ namespace sklep
                 {
                     break;
                 }
-                // Read may return fewer characters than announced; only iLen characters are
-                // written.
-                iLen = reader.Read(fileBuffer, marker, Convert.ToInt32(s));
+                // A packet longer than the buffer gets a buffer of its size, and ReadBlock waits for
+                // all announced characters (fewer only at the end of the stream).
+                iLen = Convert.ToInt32(s);
+                if (iLen > fileBufferSize) fileBuffer = new char[fileBufferSize = iLen];
+                iLen = reader.ReadBlock(fileBuffer, marker, iLen);
                 w.Write(fileBuffer, marker, iLen);
                 writer.WriteLine("ok");
             }

@@ -188,10 +188,11 @@ namespace sklep
 					try
 					{
 						// Creates any missing parent folders too. An empty or invalid path throws
-						// here, and that only skips the path save; no message is shown.
+						// here; the path is then not saved, and the message says so.
 						Directory.CreateDirectory( textBoxSciezkaPz.Text );
-					} catch( Exception )
+					} catch( Exception ex )
 					{
+						MessageBox.Show( "Nie można utworzyć ścieżki PZ:\n" + ex.Message, "Ścieżka PZ" );
 						tmp = false;
 					}
 				} else
@@ -611,11 +612,12 @@ namespace sklep
 		/// </summary>
 		private void buttonWybierzSciezke_Click( object sender, EventArgs e )
 		{
-			FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog( );
-
-			if( folderBrowserDialog1.ShowDialog( ) == DialogResult.OK )
+			using( FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog( ) )
 			{
-				textBoxSciezkaPz.Text = folderBrowserDialog1.SelectedPath;
+				if( folderBrowserDialog1.ShowDialog( ) == DialogResult.OK )
+				{
+					textBoxSciezkaPz.Text = folderBrowserDialog1.SelectedPath;
+				}
 			}
 		}
 

@@ -133,6 +133,7 @@ namespace sklep
                         case 6662008: Form1.seta.trasa8 = Convert.ToInt32("0" + co.Trim()); break;
                         case 6662100: Form1.seta.kontrTrasy = Convert.ToInt32("0" + co.Trim()); break;
                         case 6663000: Form1.seta.jestGPS = Convert.ToInt32("0" + co.Trim()); break;
+                        case 6663001: Form1.seta.typygrupy = Convert.ToInt32("0" + co.Trim()); break;
                         case 6663002: Form1.seta.cenwgwsp1 = Convert.ToInt32("0" + co.Trim()); break;
                         #endregion
                     }
@@ -155,7 +156,7 @@ namespace sklep
                     Form1.seta._AutoWysylanieZamowienia = true;
                 }
 
-                // Unlike the "!" checks below, this branch also sets the in-memory value, here to
+                // Like the "!" checks below, this branch also sets the in-memory value, here to
                 // "x10".
                 if (Form1.seta.mnoznikPZ == null)
                 {
@@ -166,124 +167,146 @@ namespace sklep
 
                 #endregion
 
-                // A field still equal to "!" after the loop triggers an insert of its default row.
-                // Only the database row is written. The field itself keeps "!" until the next
-                // load, and update would write "!" back into the new row.
+                // A field still equal to "!" after the loop triggers an insert of its default row,
+                // and the field gets the same default, so update writes it back unchanged.
                 if (Form1.seta.serio == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660000,'serial','000','0000000000000000')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.serio = "0000000000000000";
                 }
                 if (Form1.seta.adresIp == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660004,'adresip','000','serwer.example')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.adresIp = "serwer.example";
                 }
                 if (Form1.seta.adresIp2 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660015,'adresip2','000','serwer.example')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.adresIp2 = "serwer.example";
                 }
                 if (Form1.seta.port == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660005,'port','000','10001')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.port = "10001";
                 }
                 if (Form1.seta.portBT == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660014,'portBT','000','6')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.portBT = "6";
                 }
                 if (Form1.seta.prawaWpisywanie == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660006,'prawaWpisywanie','000','1111111111111111111111111111')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.prawaWpisywanie = "1111111111111111111111111111";
                 }
 
                 if (Form1.seta.cmaxUpust == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660007,'maxymalny upust','000','0')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.cmaxUpust = "0";
                 }
                 if (Form1.seta.tryb == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660008,'tryb','000','Sklep')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.tryb = "Sklep";
                 }
                 if (Form1.seta.pre == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660009,'preseler','000','000')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.pre = "000";
                 }
                 if (Form1.seta.akw == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660010,'akwizytor','000','000')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.akw = "000";
                 }
                 if (Form1.seta.praca == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660011,'pracownik','000','0')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.praca = "0";
                 }
                 if (Form1.seta.kontrahenci == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660012,'watunek wcz. kontr.','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.kontrahenci = "";
                 }
                 if (Form1.seta.towary == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660013,'warunek wcz. towarów','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.towary = "";
                 }
                 if (Form1.seta.warunek1 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660101,'warunek selekcji towarów1','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.warunek1 = "";
                 }
                 if (Form1.seta.warunek2 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660102,'warunek selekcji towarów2','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.warunek2 = "";
                 }
                 if (Form1.seta.warunek3 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660103,'warunek selekcji towarów3','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.warunek3 = "";
                 }
                 if (Form1.seta.warunek4 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660104,'warunek selekcji towarów4','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.warunek4 = "";
                 }
                 if (Form1.seta.warunek5 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660105,'warunek selekcji towarów5','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.warunek5 = "";
                 }
                 if (Form1.seta.warunek6 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660106,'warunek selekcji towarów6','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.warunek6 = "";
                 }
                 if (Form1.seta.rysunek1 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660111,'rysunek selekcji towarów1','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.rysunek1 = "";
                 }
                 if (Form1.seta.rysunek2 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660112,'rysunek selekcji towarów2','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.rysunek2 = "";
                 }
                 if (Form1.seta.rysunek3 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660113,'rysunek selekcji towarów3','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.rysunek3 = "";
                 }
                 if (Form1.seta.rysunek4 == "!")
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660114,'rysunek selekcji towarów4','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.rysunek4 = "";
                 }
                
                 // Picture 6 is checked before picture 5 because the picture 5 branch also creates
@@ -292,6 +315,7 @@ namespace sklep
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660116,'rysunek selekcji towarów6','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.rysunek6 = "";
                 }
 
                 // The header rows 6661001 to 6661008 are created only when picture 5 is missing. A
@@ -301,6 +325,7 @@ namespace sklep
                 {
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6660115,'rysunek selekcji towarów5','000','')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.rysunek5 = "";
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6661001,'nagłówek1','000','')";
                     cmd.ExecuteNonQuery();
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6661002,'nagłówek2','000','')";
@@ -349,11 +374,12 @@ namespace sklep
                     cmd.ExecuteNonQuery();
                     cmd.CommandText = "insert into startmag  (pomeg,tresc,nrtpor,jaka) values (6663002,'cenwgwsp1','000','0')";
                     cmd.ExecuteNonQuery();
+                    Form1.seta.trasy = 0;
                 }
 
                 // The string needs at least 16 characters here and at least 18 on the vatOdSumy
-                // line. The default written above has 28. If the string is still "!", Substring
-                // throws, the error is reported as a startmag error, and rd.Close is skipped.
+                // line. The default set above has 28. A shorter stored value makes Substring
+                // throw, the error is reported as a startmag error, and rd.Close is skipped.
                 if (Form1.seta.prawaWpisywanie.Substring(15, 1) == "0" | Form1.seta.prawaWpisywanie.Substring(15, 1) == "1")
                 {
                     // These are single characters with codes 12, 15, 18, 14 and 20, built from the
@@ -525,9 +551,11 @@ namespace sklep
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "update startmag set jaka='" + Form1.seta.trasa8.ToString().Trim() + "' where pomeg=6662008";
                 cmd.ExecuteNonQuery();
+                SqlCeCommand cmdTrasy = new SqlCeCommand("update startmag set jaka=@jaka where pomeg=6662100", connection);
+                cmdTrasy.Parameters.AddWithValue("@jaka", Form1.seta.kontrTrasy.ToString());
+                cmdTrasy.ExecuteNonQuery();
                 cmd.CommandText = "update startmag set jaka='" + Form1.seta.jestGPS.ToString().Trim() + "' where pomeg=6663000";
                 cmd.ExecuteNonQuery();
-                // typygrupy is written here but is not read by the loader.
                 cmd.CommandText = "update startmag set jaka='" + Form1.seta.typygrupy.ToString().Trim() + "' where pomeg=6663001";
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "update startmag set jaka='" + Form1.seta.cenwgwsp1.ToString().Trim() + "' where pomeg=6663002";

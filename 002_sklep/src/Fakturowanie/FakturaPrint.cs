@@ -108,6 +108,7 @@ Podpis osoby upoważnionej                         Podpis osoby  upoważnionej
             tekst = tekst.Replace("~MIA", faktura.Miasto);
             tekst = tekst.Replace("~DA1", faktura.Data.ToString("yyyy.MM.dd"));
             tekst = tekst.Replace("~DOK", faktura.NumerFaktury);
+            tekst = tekst.Replace("~RRX", faktura.Data.ToString("yyyy"));
 
             tekst = tekst.Replace("~NRN", faktura.Platnik.Numer);
             tekst = zastapDlugosc(tekst, "~NGA", faktura.Wystawca.Nazwa);
@@ -228,7 +229,7 @@ Podpis osoby upoważnionej                         Podpis osoby  upoważnionej
             {
                 string tmp = string.Format("{0, -" + int.Parse(znalezione.Substring(4, 2)) + "}", value.ToString("F" + int.Parse(znalezione.Substring(7, 2))));
                 tmp = tmp.Substring(0, int.Parse(znalezione.Substring(4, 2)));
-                input = input.Replace(znalezione, tmp);
+                input = reg.Replace(input, tmp, 1);
             }
             catch (Exception) { }
             return input;
