@@ -11,5 +11,6 @@ if [ -n "$brak" ]; then
 fi
 LC_ALL=C lpstat -r 2>/dev/null | grep -q "is running" || /usr/sbin/cupsd
 for i in $(seq 50); do LC_ALL=C lpstat -r | grep -q "is running" && break; sleep 0.2; done
+mkdir -p "$HOME/PDF"
 lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF; }
 bash "$(dirname "$0")/stubs/drukarka/drukarka.sh"
