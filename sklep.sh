@@ -15,4 +15,4 @@ mono ../stubs/serwer/bin/Debug/net48/serwer.exe serwer-zdjecia "$serial" 10001 &
 /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -d ftp-gazetka -u gazetka -P gazetka >/dev/null 2>&1 &
 bash ../stubs/drukarka/drukarka.sh . com6 wydruk.txt >/dev/null
 trap 'kill $(jobs -p) $(cat com6.pid) 2>/dev/null' EXIT
-LD_PRELOAD=$PWD/../stubs/drukarka/bin/pty_ioctl.so MONO_IOMAP=all mono ../002_sklep/src/bin/Debug/net48/sklep.exe
+LD_PRELOAD=$PWD/../stubs/drukarka/bin/pty_ioctl.so MONO_IOMAP=all mono ../sklep/src/bin/Debug/net48/sklep.exe
