@@ -220,7 +220,7 @@ namespace CustomGrid
         private void Create() // new empty Excel document
         {
             xlApp = new Microsoft.Office.Interop.Excel.Application();
-            xlWorkBook = xlApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBatWorksheet); // nowy arkusz jest utworzony w szablonie roboczym.
+            xlWorkBook = xlApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet); // nowy arkusz jest utworzony w szablonie roboczym.
             xlWorkSheet = (Worksheet)xlWorkBook.Worksheets.get_Item(1);
         }
 

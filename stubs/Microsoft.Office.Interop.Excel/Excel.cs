@@ -12,7 +12,7 @@ using System.Text;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlWBATemplate { xlWBatWorksheet }
+    public enum XlWBATemplate { xlWBATWorksheet }
 
     public enum XlPlatform { xlWindows }
 
