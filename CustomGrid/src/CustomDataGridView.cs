@@ -510,8 +510,8 @@ namespace CustomGrid
                                 }
                                 // Cell text is always printed at size 6 in the cell's font family,
                                 // whatever size is shown on screen.
-                                Font fBoczek = new Font(Cel.InheritedStyle.Font.FontFamily, 6);
-                                e.Graphics.DrawString(sValue,fBoczek,
+                                Font fCell = new Font(Cel.InheritedStyle.Font.FontFamily, 6);
+                                e.Graphics.DrawString(sValue,fCell,
                                 new SolidBrush(Cel.InheritedStyle.ForeColor),
                                 new RectangleF((int)arrColumnLefts[count], iTopMargin,
                                 (int)arrColumnWidths[count], iCellHeight), strFormat);

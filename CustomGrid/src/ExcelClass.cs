@@ -280,12 +280,12 @@ namespace CustomGrid
         {
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
 
-            Microsoft.Office.Interop.Excel.Workbook countryWorkbook = excelApp.Workbooks.Open(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+            Microsoft.Office.Interop.Excel.Workbook workbook = excelApp.Workbooks.Open(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                                                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                                                        Type.Missing, Type.Missing, Type.Missing);
 
             // Looks the sheet up by name; a name that does not exist fails here.
-            Microsoft.Office.Interop.Excel.Worksheet workSheet = (Microsoft.Office.Interop.Excel.Worksheet)countryWorkbook.Sheets[worksheet];
+            Microsoft.Office.Interop.Excel.Worksheet workSheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[worksheet];
 
             Microsoft.Office.Interop.Excel.Range excelRange = workSheet.UsedRange;
 
@@ -313,7 +313,7 @@ namespace CustomGrid
             }
 
             // Closes with save requested and quits, but the COM objects are not released here.
-            countryWorkbook.Close(true, Missing.Value, Missing.Value);
+            workbook.Close(true, Missing.Value, Missing.Value);
             excelApp.Quit();
 
             return dt;
@@ -326,18 +326,18 @@ namespace CustomGrid
         {
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
 
-            Microsoft.Office.Interop.Excel.Workbook countryWorkbook = excelApp.Workbooks.Open(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+            Microsoft.Office.Interop.Excel.Workbook workbook = excelApp.Workbooks.Open(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                                                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                                                        Type.Missing, Type.Missing, Type.Missing);
 
             List<string> sheets = new List<string>();
 
-            foreach (Microsoft.Office.Interop.Excel.Worksheet s in countryWorkbook.Worksheets)
+            foreach (Microsoft.Office.Interop.Excel.Worksheet s in workbook.Worksheets)
             {
                 sheets.Add(s.Name);
             }
 
-            countryWorkbook.Close(true, Missing.Value, Missing.Value);
+            workbook.Close(true, Missing.Value, Missing.Value);
             excelApp.Quit();
 
             return sheets.ToArray();
@@ -351,27 +351,27 @@ namespace CustomGrid
         {
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
 
-            Microsoft.Office.Interop.Excel.Workbook countryWorkbook = excelApp.Workbooks.Open(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+            Microsoft.Office.Interop.Excel.Workbook workbook = excelApp.Workbooks.Open(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                                                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                                                        Type.Missing, Type.Missing, Type.Missing);
 
-            Microsoft.Office.Interop.Excel.Worksheet workSheet = (Microsoft.Office.Interop.Excel.Worksheet)countryWorkbook.Sheets[worksheet];
+            Microsoft.Office.Interop.Excel.Worksheet workSheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[worksheet];
 
             Microsoft.Office.Interop.Excel.Range excelRange = workSheet.UsedRange;
 
-            List<string> sheets = new List<string>();
+            List<string> headers = new List<string>();
 
             for (int i = 1; i <= excelRange.Columns.Count; i++)
             {
                 var val = ((Microsoft.Office.Interop.Excel.Range)excelRange.Cells[1, i]).Value2;
                 if (val != null)
-                    sheets.Add(val.ToString());
+                    headers.Add(val.ToString());
             }
 
-            countryWorkbook.Close(true, Missing.Value, Missing.Value);
+            workbook.Close(true, Missing.Value, Missing.Value);
             excelApp.Quit();
 
-            return sheets.ToArray();
+            return headers.ToArray();
         }
 
 

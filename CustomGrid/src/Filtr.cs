@@ -120,9 +120,9 @@ namespace CustomGrid
         /// Przykład używania:
         /// ((Filtr) grid.FiltrControl).WarunekPoTabeli('p')
         /// </summary>
-        public string WarunekPoTabeli(Char coFiltrowacc)
+        public string WarunekPoTabeli(Char coFiltrowac)
         {
-            string szukamy = coFiltrowacc.ToString();
+            string szukamy = coFiltrowac.ToString();
             string result = "";
             char[] szukaj = ("" + WarunekSql + " ").ToCharArray();
             int i = 0;
@@ -298,8 +298,8 @@ namespace CustomGrid
             ostatnieFiltryToolStripMenuItem.DropDownItems.Clear();
             if (OstatnieFiltry.ContainsKey(Nrprac + "\t" + Parent.GetType().Name + Name))
             {
-                foreach (var filterFiltr in OstatnieFiltry[Nrprac + "\t" + Parent.GetType().Name + Name].AsEnumerable().Reverse())
-                    ostatnieFiltryToolStripMenuItem.DropDownItems.Add(filterFiltr).Click += Filtr_Click;
+                foreach (var filtr in OstatnieFiltry[Nrprac + "\t" + Parent.GetType().Name + Name].AsEnumerable().Reverse())
+                    ostatnieFiltryToolStripMenuItem.DropDownItems.Add(filtr).Click += Filtr_Click;
                 
             }
         }

@@ -28,7 +28,7 @@ namespace CustomGrid
         }
         /// <summary>
         /// Each argument is assigned through its property, so every assignment calls
-        /// NotifyProertyChanged. No listener can have subscribed yet, so nothing is raised.
+        /// NotifyPropertyChanged. No listener can have subscribed yet, so nothing is raised.
         /// </summary>
         public GridColumnDO(int order, string columnName, string columnHeader, string dataMember, int columnWidth, int columnForeColor, int columnBackColor, bool columnVisible, string columnType, string[] comboData, bool columnReadOnly)
         {
@@ -67,63 +67,63 @@ namespace CustomGrid
             get { return this._Order; }
             // Every set raises PropertyChanged, even when the value is unchanged. The string
             // passed must match the property name exactly, or bound listeners will not refresh.
-            set { _Order = value; NotifyProertyChanged("order"); }
+            set { _Order = value; NotifyPropertyChanged("order"); }
         }
         public string columnName
         {
             get { return this._ColumnName; }
-            set { _ColumnName = value; NotifyProertyChanged("columnName"); }
+            set { _ColumnName = value; NotifyPropertyChanged("columnName"); }
         }
         public string columnHeader
         {
             get { return this._ColumnHeader; }
-            set { _ColumnHeader = value; NotifyProertyChanged("columnHeader"); }
+            set { _ColumnHeader = value; NotifyPropertyChanged("columnHeader"); }
         }
         public string dataMember
         {
             get { return this._DataMember; }
-            set { _DataMember = value; NotifyProertyChanged("dataMember"); }
+            set { _DataMember = value; NotifyPropertyChanged("dataMember"); }
         }
         public int columnWidth
         {
             get { return this._ColumnWidth; }
-            set { _ColumnWidth = value; NotifyProertyChanged("columnWidth"); }
+            set { _ColumnWidth = value; NotifyPropertyChanged("columnWidth"); }
         }
         public int columnForeColor
         {
             get { return this._ColumnForeColor; }
-            set { _ColumnForeColor = value; NotifyProertyChanged("columnForeColor"); }
+            set { _ColumnForeColor = value; NotifyPropertyChanged("columnForeColor"); }
         }
         public int columnBackColor
         {
             get { return this._ColumnBackColor; }
-            set { _ColumnBackColor = value; NotifyProertyChanged("columnBackColor"); }
+            set { _ColumnBackColor = value; NotifyPropertyChanged("columnBackColor"); }
         }
         public bool columnVisible
         {
             get { return this._ColumnVisible; }
-            set { _ColumnVisible = value; NotifyProertyChanged("columnVisible"); }
+            set { _ColumnVisible = value; NotifyPropertyChanged("columnVisible"); }
         }
         public string columnType
         {
             get { return this._ColumnType; }
-            set { _ColumnType = value; NotifyProertyChanged("columnType"); }
+            set { _ColumnType = value; NotifyPropertyChanged("columnType"); }
         }
         public string[] comboData
         {
             // Returns the stored array itself. Changing its elements raises no event; only
             // assigning a new array does.
             get { return this._ComboData; }
-            set { _ComboData = value; NotifyProertyChanged("comboData"); }
+            set { _ComboData = value; NotifyPropertyChanged("comboData"); }
         }
         public bool columnReadOnly
         {
             get { return this._ColumnReadOnly; }
-            set { _ColumnReadOnly = value; NotifyProertyChanged("columnReadOnly"); }
+            set { _ColumnReadOnly = value; NotifyPropertyChanged("columnReadOnly"); }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
-        private void NotifyProertyChanged(string property)
+        private void NotifyPropertyChanged(string property)
         {
             // PropertyChanged is null while no listener is subscribed.
             if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(property));
