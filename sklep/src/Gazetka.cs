@@ -45,7 +45,7 @@ namespace sklep
         public bool getPictureList()
         {
             if (Form1.seta._GazetkaSettings.IpAddress == null) return false;
-            bool s = true;
+            bool wynik = true;
             if (niePobieraj) return true;
             if (this.Image != null)
             {
@@ -110,10 +110,10 @@ namespace sklep
             catch (Exception e)
             {
                 MessageBox.Show("Problem przy ladowniu gazetki\n" + e.Message + "\n" + e.StackTrace);
-                s = false;
+                wynik = false;
             }
             _Pobieranie = false;
-            return s;
+            return wynik;
         }
 
         /// <summary>

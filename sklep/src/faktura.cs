@@ -45,15 +45,15 @@ namespace sklep
              SqlCeDataReader rd5 = cmd5.ExecuteReader();
              rd5.Read();
              // The sale date is shown twice: as the issue date and as the sale date.
-             string temp = rd5.GetDateTime(rd5.GetOrdinal("data")).ToShortDateString();
-             string temp2 = rd5.GetDateTime(rd5.GetOrdinal("terminzaplaty")).ToShortDateString();
-             string temp6 = "przelew";
+             string data = rd5.GetDateTime(rd5.GetOrdinal("data")).ToShortDateString();
+             string terminPlatnosci = rd5.GetDateTime(rd5.GetOrdinal("terminzaplaty")).ToShortDateString();
+             string formaPlatnosci = "przelew";
              // Only the code "G" prints as cash. Every other value prints as a bank transfer.
-             if (rd5.GetValue(rd5.GetOrdinal("formaplatnosci")).ToString() == "G") { temp6 = "gotówka"; }
-             string temp3 = rd5["numer"].ToString();
-             string temp4 = rd5["sdow"].ToString();
-             int temp5int = rd5.GetInt32(rd5.GetOrdinal("kod"));
-             string temp5 = rd5["typdow"].ToString();
+             if (rd5.GetValue(rd5.GetOrdinal("formaplatnosci")).ToString() == "G") { formaPlatnosci = "gotówka"; }
+             string numer = rd5["numer"].ToString();
+             string sdow = rd5["sdow"].ToString();
+             int kod = rd5.GetInt32(rd5.GetOrdinal("kod"));
+             string typDow = rd5["typdow"].ToString();
              nettoa = rd5.GetSqlDecimal(rd5.GetOrdinal("nettoa")).Value;
              vata = rd5.GetSqlDecimal(rd5.GetOrdinal("vata")).Value;
              decimal bruttoa = nettoa + vata;
@@ -83,7 +83,7 @@ namespace sklep
              zaplata = rd5.GetSqlDecimal(rd5.GetOrdinal("zaplata")).Value;
              rd5.Close();
              SqlCeCommand cmd7 = new SqlCeCommand("select * from doksetce where typ_dowodu=@typ", cn5);
-             cmd7.Parameters.AddWithValue("@typ", temp5);
+             cmd7.Parameters.AddWithValue("@typ", typDow);
              rd5 = cmd7.ExecuteReader();
              rd5.Read();
              // The document name is built from two fields of the document-type row, for example
@@ -129,10 +129,10 @@ namespace sklep
                  serialPort.Write(fc(Form1.seta.CHR15 + Form1.seta.chrni + "Mobil III  copyright by Oblavik 2005" + Form1.seta.chrwy + Form1.seta.CHR18, Form1.seta.strKodowa));
                  serialPort.Write(Form1.seta.CRLF);
                  serialPort.Write(Form1.seta.CRLF);
-                 serialPort.Write(fc("     " + Form1.seta.CHR14 + rod + " nr:" + temp3 + Form1.seta.CHR18, Form1.seta.strKodowa));
+                 serialPort.Write(fc("     " + Form1.seta.CHR14 + rod + " nr:" + numer + Form1.seta.CHR18, Form1.seta.strKodowa));
                  serialPort.Write(Form1.seta.CRLF);
                  serialPort.Write(Form1.seta.CRLF);
-                 serialPort.Write(fc("Data wystawienia dokumentu:" + temp, Form1.seta.strKodowa)); 
+                 serialPort.Write(fc("Data wystawienia dokumentu:" + data, Form1.seta.strKodowa)); 
 
                  serialPort.Write(Form1.seta.CRLF);
                  serialPort.Write(fc(Form1.seta.CHR15 +
@@ -160,9 +160,9 @@ namespace sklep
                  // shorter than the ones above it.
                  serialPort.Write(fc("|" + String.Format("{0,-36}", Form1.seta.nad5) + "|" + nabywca.Substring(0, 33) + "     " + platnik.Substring(0, 29), Form1.seta.strKodowa));
                  serialPort.Write(Form1.seta.CRLF);
-                 serialPort.Write(fc("|" + String.Format("{0,-36}", Form1.seta.nad6) + "|" +Form1.seta.CHR15 +"Forma płatności:" + temp6 + "         Data otrzymania zaliczki:_________________", Form1.seta.strKodowa));
+                 serialPort.Write(fc("|" + String.Format("{0,-36}", Form1.seta.nad6) + "|" +Form1.seta.CHR15 +"Forma płatności:" + formaPlatnosci + "         Data otrzymania zaliczki:_________________", Form1.seta.strKodowa));
                  serialPort.Write(Form1.seta.CRLF); 
-                 serialPort.Write(fc("|" + String.Format("{0,-36}", Form1.seta.nad7) + "|Termin płatności:" + temp2 + "     Data sprzedaży:" + temp, Form1.seta.strKodowa)); 
+                 serialPort.Write(fc("|" + String.Format("{0,-36}", Form1.seta.nad7) + "|Termin płatności:" + terminPlatnosci + "     Data sprzedaży:" + data, Form1.seta.strKodowa)); 
                  serialPort.Write(Form1.seta.CRLF); 
                  serialPort.Write("|" + String.Format("{0,-36}", Form1.seta.nad8) + "|");
                  serialPort.Write(Form1.seta.CRLF); 

@@ -179,7 +179,7 @@ namespace sklep
 
 			// The path is written only if the folder already exists or was created here. Otherwise
 			// sciezkaPzZapisz is not called at all.
-			bool tmp = true;
+			bool zapiszSciezke = true;
 			if( Directory.Exists( textBoxSciezkaPz.Text ) == false )
 			{
 				if( MessageBox.Show( "Podana ścieżka pliku PZ nie istnieje." + "\n" + "Czy utworzyc?",
@@ -193,13 +193,13 @@ namespace sklep
 					} catch( Exception ex )
 					{
 						MessageBox.Show( "Nie można utworzyć ścieżki PZ:\n" + ex.Message, "Ścieżka PZ" );
-						tmp = false;
+						zapiszSciezke = false;
 					}
 				} else
-					tmp = false;
+					zapiszSciezke = false;
 			}
 
-			if( tmp )
+			if( zapiszSciezke )
 			{
 				string scPZ = textBoxSciezkaPz.Text;
 				// Stored with exactly one trailing backslash, e.g. "C:\PZ" becomes "C:\PZ\" and

@@ -145,8 +145,8 @@ Podpis osoby upoważnionej                         Podpis osoby  upoważnionej
                 pozycjeTmp = zastapDlugosc(pozycjeTmp, "~TYP", poz.Typ);
                 // Strips leading '*', '$', '-', '{', '1', ',', '2' and '}' characters from the
                 // name, since they all sit in the bracket class.
-                Regex zz = new Regex(@"^[\*\$\-{1,2}]*");
-                string naz = zz.Replace(poz.Nazwa, "");
+                Regex przedrostek = new Regex(@"^[\*\$\-{1,2}]*");
+                string naz = przedrostek.Replace(poz.Nazwa, "");
                 pozycjeTmp = zastapDlugosc(pozycjeTmp, "~NAZ", naz);
                 pozycjeTmp = zastapDlugosc(pozycjeTmp, "~PAS", poz.Pasek);
                 pozycjeTmp = zastapDlugosc(pozycjeTmp, "~SWW", poz.PKWiU);
