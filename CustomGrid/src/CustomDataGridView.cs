@@ -268,7 +268,7 @@ namespace CustomGrid
                 // The first row's value decides whether the column gets a total; only Int32,
                 // Decimal and double count, so a null or other type in row 0 skips the whole
                 // column even if later rows hold numbers.
-                object val = (object)Rows[0].Cells[col.Index].Value;
+                object val = Rows[0].Cells[col.Index].Value;
                 decimal total = 0;
                 if (val != null && (val.GetType() == typeof(Int32) || val.GetType() == typeof(Decimal) || val.GetType() == typeof(double)))
                 {
@@ -418,9 +418,9 @@ namespace CustomGrid
                         // MarginWidth / iTotalWidth. Example: widths 100 and 300 on a 600-unit
                         // margin print as 150 and 450. Flooring can leave the sum a few units
                         // short of the margin.
-                        iTmpWidth = (int)(Math.Floor((double)((double)GridCol.Width /
-                        (double)iTotalWidth * (double)iTotalWidth *
-                        ((double)e.MarginBounds.Width / (double)iTotalWidth))));
+                        iTmpWidth = (int)Math.Floor((double)GridCol.Width /
+                        iTotalWidth * iTotalWidth *
+                        ((double)e.MarginBounds.Width / iTotalWidth));
 
                         // Overwritten on every column, so the header band height comes from the
                         // last displayed column only, plus 11 of padding.

@@ -73,9 +73,9 @@ namespace CustomGrid
                         // Long texts are cut to _MAX_LENGHT characters; shorter values keep their
                         // original type rather than being stored as strings.
                         if (value.Length >= _MAX_LENGHT)
-                            values[i, nrKol] = (String)value.Substring(0, _MAX_LENGHT);
+                            values[i, nrKol] = value.Substring(0, _MAX_LENGHT);
                         else
-                            values[i, nrKol] = (object)dt.DefaultView[i][kol.DataPropertyName];
+                            values[i, nrKol] = dt.DefaultView[i][kol.DataPropertyName];
                     }
                 }
                 else
@@ -87,9 +87,9 @@ namespace CustomGrid
 
                         if (value != null)
                             if (value.Length >= _MAX_LENGHT)
-                                values[i, nrKol] = (String)value.Substring(0, _MAX_LENGHT);
+                                values[i, nrKol] = value.Substring(0, _MAX_LENGHT);
                             else
-                                values[i, nrKol] = (object)dgv[kol.Index, i].Value;
+                                values[i, nrKol] = dgv[kol.Index, i].Value;
                     }
                 }
 

@@ -100,7 +100,6 @@ namespace CustomGrid
             string zawartosc;
             string operator_; string warst="";
             string warunek = "";
-            string wynik = "";
             stan = "";
             zawartosc = ""; operator_ = ""; warst = "";
             linia += "[END]";
@@ -175,8 +174,7 @@ namespace CustomGrid
                 }
                 
             }
-            wynik = warst;
-            return wynik;
+            return warst;
         }
 
         public static string GetIdemy(DataTable dt)

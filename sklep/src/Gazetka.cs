@@ -57,7 +57,6 @@ namespace sklep
             try
             {
                 pictures = new List<string>();
-                NetworkCredential credentials = new NetworkCredential(USERNAME, PASSWORD);
                 FtpWebRequest request = WebRequest.Create(HOST) as FtpWebRequest;
                 request.Method = "NLST";
                 request.Credentials = _Credential;

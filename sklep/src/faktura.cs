@@ -477,9 +477,7 @@ namespace sklep
      /// </summary>
      private string fc(string data,string konwersja)
      {
-         string encodedString;
-         encodedString = a852ToMaz(data);
-         return encodedString;
+         return a852ToMaz(data);
      }
      /// <summary>
      /// Characters are replaced one pair at a time, in order. A replacement result that matches a

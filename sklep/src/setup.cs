@@ -273,7 +273,7 @@ namespace sklep
 				tbPort.Text = result.ToString( "D2" );
 			} else
 			{
-				zapisz( ); ;
+				zapisz( );
 				// Disposing is the only way this window closes, because the constructor hides the
 				// control box. If zapisz throws, the form stays open.
 				this.Dispose( );

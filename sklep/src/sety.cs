@@ -41,7 +41,7 @@ namespace sklep
                 // Only the first row of stkasyce is used. When the table is empty, Read returns
                 // false and the rd["id"] lookup below throws. That error is shown as a stkasyce
                 // error and the startmag stage still runs.
-                bool x = rd.Read();
+                rd.Read();
                 Form1.seta.idStKasyCe = Convert.ToInt32(rd["id"]);
                 Form1.seta.nrRap = Convert.ToInt32(rd["nrrap"]);
                 Form1.seta.pozRap = Convert.ToInt32(rd["pozrap"]);
