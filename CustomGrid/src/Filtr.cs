@@ -205,8 +205,8 @@ namespace CustomGrid
                     if (Kolumny[j].Header == naglowek)
                     {
                         dataGridView1.Rows.Add(); 
-                        dataGridView1.Rows[dataGridView1.Rows.Count-2].Cells[2].Value = wartosc;
-                        dataGridView1.Rows[dataGridView1.Rows.Count-2].Cells[1].Value = Kolumny[j].SqlColumn;
+                        dataGridView1.Rows[dataGridView1.Rows.Count-2].Cells[ColumnWartosc.Index].Value = wartosc;
+                        dataGridView1.Rows[dataGridView1.Rows.Count-2].Cells[ColumnKolumna.Index].Value = Kolumny[j].SqlColumn;
                         dodany = true;
                         break;
                     }
@@ -215,7 +215,7 @@ namespace CustomGrid
                 {
                     if (Lacznik[j].Header == lacznik)
                     {
-                        dataGridView1.Rows[dataGridView1.Rows.Count-2].Cells[0].Value = Lacznik[j].SqlColumn;
+                        dataGridView1.Rows[dataGridView1.Rows.Count-2].Cells[ColumnLacznik.Index].Value = Lacznik[j].SqlColumn;
                         break;
                     }
                 }
