@@ -96,8 +96,8 @@ namespace sklep
              serialPort.PortName = "com" + Form1.seta.iportBT;
              serialPort.WriteTimeout = 3000;
              serialPort.Encoding = System.Text.Encoding.GetEncoding(852);
-             // RTS handshake lets the printer hold off data while its buffer is full. The timeout
-             // on line 87 bounds each write at 3 s.
+             // RTS handshake lets the printer hold off data while its buffer is full. The write
+             // timeout above bounds each write at 3 s.
              serialPort.Handshake = Handshake.RequestToSend;
              // A failure to open the port is swallowed. The check below then ends the method
              // without printing anything and without telling the user.
@@ -224,7 +224,7 @@ namespace sklep
                      // 31.11.
                      zcenabrutto = decround(zwartNetto * ((100 + zstawka) / 100));
                      zupust = zrabat.Value.ToString("###.##");
-                     // Column widths here must match the header on line 153 and the 120-dash
+                     // Column widths here must match the header above and the 120-dash
                      // rules. A wider value pushes every later column to the right.
                      serialPort.Write(fc(String.Format("|{0,2}|{1,40}|{2,10:0.00}|{3,10:0.00}|{4,11:0.00}|{5,-14}|{6,3}|{7,6:0.00}|{8,2:00}%|{9,11:0.00}|", i, znazw, zilosc.Value, ztpNetto.Value, zwartNetto.Value, zvat, zjm, zrabat.Value, zstawka.Value, zcenabrutto.Value), Form1.seta.strKodowa));
                      serialPort.Write(Form1.seta.CRLF);
